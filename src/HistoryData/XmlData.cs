@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Xml;
+
+namespace HistoryData
+{
+    /// <summary>A data file in UTF-8 XML: a root with the meta information and one element per item.</summary>
+    public class XmlData : Importer
+    {
+        /// <summary>Reads the file where it exists, else starts empty.</summary>
+        public XmlData(string resource) : base(resource)
+        {
+            reload();
+        }
+
+        /// <summary>Takes the items and information of another importer to a new path.</summary>
+        public XmlData(Importer source, string path) : base(path)
+        {
+            Information = source.Information.copy();
+            setResource(path);
+            IList<Item> items = new List<Item>();
+            foreach (Item i in source.AllItems)
+            {
+                Item copy = i.copy();
+                copy.Information = Information;
+                items.Add(copy);
+            }
+            AllItems = items;
+            ListModification = true;
+        }
+
+        public override string Type { get { return "xml"; } }
+
+        public override void reload()
+        {
+            ItemMetaInformation info = new ItemMetaInformation();
+            info.ImageBase = Information.ImageBase;
+            Information = info;
+            if (!File.Exists(Resource))
+            {
+                AllItems = new List<Item>();
+                return;
+            }
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Resource);
+            XmlElement i = doc.DocumentElement["information"];
+            if (i != null)
+            {
+                info.Title = text(i, "title");
+                info.Author = text(i, "author");
+                info.Description = text(i, "description");
+                info.Version = text(i, "version");
+                info.DownloadBase = text(i, "downloadbase");
+            }
+            AllItems = StringXMLData.fromElement(doc.DocumentElement, info);
+            ListModification = false;
+        }
+
+        private static string text(XmlElement parent, string name)
+        {
+            XmlElement e = parent[name];
+            return e == null ? "" : e.InnerText;
+        }
+
+        public override void save()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
+            XmlElement root = doc.CreateElement(StringXMLData.RootElement);
+            doc.AppendChild(root);
+            XmlElement info = doc.CreateElement("information");
+            root.AppendChild(info);
+            StringXMLData.add(info, "title", Information.Title);
+            StringXMLData.add(info, "author", Information.Author);
+            StringXMLData.add(info, "description", Information.Description);
+            StringXMLData.add(info, "version", Information.Version);
+            StringXMLData.add(info, "downloadbase", Information.DownloadBase);
+            foreach (Item item in AllItems)
+                if (!item.isEmpty())
+                    root.AppendChild(StringXMLData.toElement(doc, item));
+            XmlWriterSettings settings = new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) };
+            using (XmlWriter w = XmlWriter.Create(Resource, settings))
+                doc.Save(w);
+            resetModified();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace HistoryExplorer
+{
+	/// <summary>
+	/// The designer's placeholder data source: an empty list of ItemView, bound while no item
+	/// list exists.
+	/// </summary>
+	public class ItemDataSource : Control, IListSource
+	{
+		private readonly BindingList<ItemView> list = new BindingList<ItemView>();
+
+		public bool ContainsListCollection
+		{
+			get { return false; }
+		}
+
+		public IList GetList()
+		{
+			return list;
+		}
+	}
+}
