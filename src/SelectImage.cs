@@ -545,6 +545,7 @@ namespace HistoryExplorer
 
         void ButtonSelectNewForAllClick(object sender, EventArgs e)
         {
+            saveImageToImageCache();
             Editor.setImageForVisible(SelectedImageName, MaxWidthUnscaled, MaxHeightUnscaled);
             this.DialogResult = DialogResult.OK;
             this.Close();

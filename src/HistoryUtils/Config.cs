@@ -97,7 +97,10 @@ namespace HistoryUtils
         }
         private void set(string key, object value)
         {
-            values[key] = value == null ? "" : value.ToString().Replace("\r", " ").Replace("\n", " ");
+            if (value == null)
+                values.Remove(key);
+            else
+                values[key] = value.ToString().Replace("\r", " ").Replace("\n", " ");
         }
         private bool getBool(string key, bool def) { return get(key, def.ToString()) == true.ToString(); }
         private int getInt(string key, int def) { return HEConvert.ConvertToInt(get(key, null), def); }

@@ -1,0 +1,310 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using HistoryData;
+using HistoryUtils;
+using Xunit;
+
+namespace HistoryExplorer.Tests
+{
+    [Collection("server")]
+    public class FormTests
+    {
+        public FormTests(StubServer server)
+        {
+            TestEnv.newFolder();
+        }
+
+        /// <summary>The main window with importer in use and its editor panel open.</summary>
+        static EditorPanel openEditor(Importer importer, out MainForm mainForm)
+        {
+            // The warning of the temporary licence is shown once per run; the licence test looks at the buttons.
+            typeof(EditorPanel).GetField("WarnNoSave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
+            mainForm = new MainForm();
+            DataManager.Importer = importer;
+            mainForm.Show();
+            mainForm.ButtonEditClick(null, null);
+            foreach (Control c in mainForm.Controls)
+                if (c is EditorPanel)
+                    return (EditorPanel)c;
+            throw new InvalidOperationException("no editor panel");
+        }
+
+        static Control tabControl(EditorPanel panel, int tab)
+        {
+            return Ui.get<TabControl>(panel, "tabControlEditors").TabPages[tab].Controls[0];
+        }
+
+        static Editor openFileInEditor(string file, out MainForm mainForm)
+        {
+            return (Editor)tabControl(openEditor(DataManager.GetImporter("xml", file), out mainForm), 0);
+        }
+
+        static string names(Editor editor)
+        {
+            List<string> n = new List<string>();
+            foreach (DataGridViewRow row in Ui.get<DataGridView>(editor, "dataGridViewItem").Rows)
+                if (row.DataBoundItem != null)
+                    n.Add(((ItemView)row.DataBoundItem).ItemName);
+            return string.Join(",", n.ToArray());
+        }
+
+        static void pressKey(Editor editor, Keys keys)
+        {
+            Message m = new Message();
+            Ui.call(editor, "ProcessCmdKey", m, keys);
+        }
+
+        [Fact]
+        public void OpenFilesOpensARecentFileAndARecentFolder()
+        {
+            string file = TestEnv.copyOfData("sample.xml");
+            string folder = TestEnv.newFolder();
+            File.Copy(file, Path.Combine(folder, "a.xml"));
+            Config.Instance.addEntryToRecentFilesList(folder);
+            Config.Instance.addEntryToRecentFilesList(file);
+            MainForm mf = new MainForm();
+
+            foreach (int entry in new[] { 0, 1 })
+            {
+                Ui.answer(delegate(Form f)
+                {
+                    Ui.get<ListView>(f, "listViewHistory").Items[entry].Selected = true;
+                    Ui.click(f, "OKClick");
+                });
+                Assert.True(mf.selectFileClick());
+                Assert.Equal(entry == 0 ? file : folder, DataManager.Importer.Resource);
+                Assert.Equal(entry == 0 ? "xml" : "dir", Config.Instance.ImporterType);
+                Assert.Equal(3, DataManager.Importer.AllItems.Count);
+            }
+            mf.Close();
+        }
+
+        [Fact]
+        public void FolderGetsATabPerFileAndTheSheetIsConvertedToXml()
+        {
+            string folder = Path.GetDirectoryName(TestEnv.copyOfData("sample.xml"));
+            File.Copy(Path.Combine(TestEnv.DataFolder, "sample.xlsx"), Path.Combine(folder, "sheet.xlsx"));
+            MainForm mf;
+            EditorPanel panel = openEditor(DataManager.GetImporter("dir", folder), out mf);
+            Assert.IsType<Editor>(tabControl(panel, 0));
+            ConvertXlsToXml convert = Assert.IsType<ConvertXlsToXml>(tabControl(panel, 1));
+
+            Ui.click(convert, "ButtonConvertXlsToXmlClick");
+            Assert.Equal(3, new XmlData(Path.Combine(folder, "sheet.xml")).AllItems.Count);
+            Assert.Equal("Augustus", names(Assert.IsType<Editor>(tabControl(panel, 1))).Split(',')[0]);
+            Assert.Equal(new[] { "xml", "xml" }, Array.ConvertAll(new List<Importer>(DataManager.Importer.FileImporters).ToArray(), i => i.Type));
+            mf.Close();
+        }
+
+        [Fact]
+        public void EditorAddsDeletesMovesUndoesAndRedoes()
+        {
+            MainForm mf;
+            Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
+            DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
+            Assert.Equal("Luther,Caesar,Mondlandung", names(editor));
+
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Ui.click(editor, "ButtonAddBeforeClick");
+            Assert.Equal("Luther,,Caesar,Mondlandung", names(editor));
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Ui.click(editor, "ButtonDeleteClick");
+            Assert.Equal("Luther,Caesar,Mondlandung", names(editor));
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Ui.click(editor, "ButtonDownClick");
+            Assert.Equal("Caesar,Luther,Mondlandung", names(editor));
+            grid.CurrentCell = grid.Rows[2].Cells[0];
+            Ui.click(editor, "ButtonUpClick");
+            Assert.Equal("Caesar,Mondlandung,Luther", names(editor));
+
+            pressKey(editor, Keys.Control | Keys.Z);
+            Assert.Equal("Caesar,Luther,Mondlandung", names(editor));
+            pressKey(editor, Keys.Control | Keys.Z);
+            Assert.Equal("Luther,Caesar,Mondlandung", names(editor));
+            pressKey(editor, Keys.Control | Keys.Y);
+            Assert.Equal("Caesar,Luther,Mondlandung", names(editor));
+            Assert.True(editor.ItemBindingListManager.Modified);
+            mf.Close();
+        }
+
+        [Fact]
+        public void EditorFiltersByLevelTimeAreaAndTextAndClears()
+        {
+            MainForm mf;
+            Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
+
+            Ui.get<ComboBox>(editor, "filterLevel").Text = "2";
+            Ui.click(editor, "ButtonFilterClick");
+            Assert.Equal("Luther,Caesar", names(editor));
+            Ui.click(editor, "ClearFilterClick");
+
+            Ui.get<TextBox>(editor, "yearFrom").Text = "1500";
+            Ui.get<ComboBox>(editor, "calenderFrom").Text = BigDateTime.AfterChristShortString;
+            Ui.click(editor, "ButtonFilterClick");
+            Assert.Equal("Luther,Mondlandung", names(editor));
+            Ui.click(editor, "ClearFilterClick");
+
+            Ui.get<TextBox>(editor, "textBoxText").Text = "REFORMATOR";
+            Ui.click(editor, "ButtonFilterClick");
+            Assert.Equal("Luther", names(editor));
+            Ui.click(editor, "ClearFilterClick");
+            Assert.Equal("Luther,Caesar,Mondlandung", names(editor));
+
+            Ui.answer(delegate(Form f)
+            {
+                TreeView areas = Ui.get<TreeView>(f, "areaView");
+                foreach (TreeNode node in areas.Nodes)
+                    node.Checked = node.Text != "Rom";
+                Ui.click(f, "AreaOkClick");
+            });
+            Ui.click(editor, "FilterAreasClick");
+            Assert.Equal("Luther,Mondlandung", names(editor));
+            mf.Close();
+        }
+
+        [Fact]
+        public void EditorRenamesAnArea()
+        {
+            MainForm mf;
+            Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
+            DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            List<string> messages = new List<string>();
+            string suggested = null;
+            Ui.answer(delegate(Form f)
+            {
+                RenameCategory rename = (RenameCategory)f;
+                suggested = rename.OldName;
+                rename.OldName = "Kirche";
+                rename.NewName = "Glaube";
+                f.DialogResult = DialogResult.OK;
+            }, Ui.message(messages));
+            Ui.click(editor, "renameToolStripMenuItem_Click");
+            Assert.Equal("Kirche.Reformation", suggested);
+            Assert.Equal("Glaube.Reformation", ((ItemView)grid.Rows[0].DataBoundItem).Namespace);
+            Assert.Single(messages);
+            mf.Close();
+        }
+
+        [Fact]
+        public void ConvertToLocalFileClearsTheArchiveAndOpensTheEditor()
+        {
+            string file = TestEnv.copyOfData("sample.xml");
+            XmlData data = new XmlData(file);
+            data.Information.DownloadBase = "http://127.0.0.1:1";
+            data.save();
+            MainForm mf;
+            EditorPanel panel = openEditor(DataManager.GetImporter("xml", file), out mf);
+            Ui.click(Assert.IsType<ConvertToLocalFile>(tabControl(panel, 0)), "ButtonConvertAndEditClick");
+            Assert.Equal("", DataManager.Importer.Information.DownloadBase);
+            Assert.True(DataManager.Importer.isModified());
+            Assert.IsType<Editor>(tabControl(panel, 0));
+            mf.Close();
+        }
+
+        [Fact]
+        public void DownloadMoreDownloadsAndOpensAFileFromTheArchive()
+        {
+            Config.Instance.LastPathForImport = TestEnv.newFolder();
+            MainForm mf = new MainForm();
+            List<string> archives = new List<string>();
+            Ui.answer(delegate(Form f) { Ui.click(f, "ButtonDownloadClick"); }, delegate(Form f)
+            {
+                Ui.click(f, "Timer100msTick");
+                foreach (object a in Ui.get<ComboBox>(f, "comboBoxArchives").Items)
+                    archives.Add(a.ToString());
+                CheckedListBox files = Ui.get<CheckedListBox>(f, "checkedListBoxDownloads");
+                archives.Add((string)files.Items[0]);
+                for (int i = 1; i < files.Items.Count; i++)
+                    files.SetItemChecked(i, false);
+                Ui.click(f, "ButtonDownloadClick");
+                f.Close();
+            });
+            Assert.True(mf.selectFileClick());
+            Assert.Contains("Test archive english", archives);
+            Assert.Equal("reformation.xml - Reformation", archives[archives.Count - 1]);
+            Assert.Equal(Path.Combine(Config.Instance.LastPathForImport, "reformation.xml"), DataManager.Importer.Resource);
+            Assert.Equal(3, DataManager.Importer.AllItems.Count);
+            Assert.Contains("deutsch", Config.Instance.LastArchive);
+            mf.Close();
+        }
+
+        [Fact]
+        public void EditArchivesKeepsAnAddedArchiveAfterOkOnly()
+        {
+            int before = Config.Instance.UserDefindedArchives.Count;
+            foreach (string button in new[] { "ButtonCancelClick", "ButtonOkClick" })
+            {
+                EditArchives ea = new EditArchives();
+                Ui.click(ea, "ButtonNewArchiveClick");
+                Ui.get<TextBox>(ea, "textBoxArchiveName").Text = "Mein $Archiv";
+                Ui.click(ea, "TextBoxArchiveNameLeave");
+                Ui.get<TextBox>(ea, "textBoxArchiveURL").Text = "http://127.0.0.1:9";
+                Ui.click(ea, "TextBoxArchiveURLLeave");
+                Ui.click(ea, button);
+                Assert.Equal(button == "ButtonOkClick" ? before + 1 : before, Config.Instance.UserDefindedArchives.Count);
+            }
+            Config.Archive added = Config.Instance.UserDefindedArchives[before];
+            Assert.Equal("Mein  Archiv", added.Name);
+            Assert.Equal("http://127.0.0.1:9", added.DownloadBase);
+        }
+
+        [Fact]
+        public void OptionsSavesAChangedSetting()
+        {
+            Options options = new Options();
+            Ui.call(options, "OptionsLoad", null, EventArgs.Empty);
+            Assert.Contains("en", Ui.get<ComboBox>(options, "comboBoxLanguage").Items.Cast<object>());
+            Ui.get<TextBox>(options, "textBoxDefWidth").Text = "150";
+            Ui.get<CheckBox>(options, "checkBoxAutoGroup").Checked = false;
+            Ui.click(options, "OKClick");
+            Assert.Equal(150, Config.Instance.DefaultWidthImageImport);
+            Assert.False(Config.Instance.AutoGroupItems);
+            Assert.Contains("DefaultWidthImageImport=150", File.ReadAllLines(Config.SettingsFile));
+        }
+
+        [Fact]
+        public void SavingANewFileAsksItsNameAndWritesIt()
+        {
+            string folder = TestEnv.newFolder();
+            Config.Instance.LastPathForImport = folder;
+            XmlData data = (XmlData)DataManager.GetImporter("new", "Neu 1");
+            Item item = new Item(data.Information);
+            item.Name = "Eintrag";
+            data.AllItems.Add(item);
+            DataManager.Importer = data;
+            string suggested = null, suggestedFolder = null;
+            Ui.answer(delegate(Form f)
+            {
+                NewFile nf = (NewFile)f;
+                suggested = nf.Name;
+                suggestedFolder = nf.Directory;
+                nf.Name = "meine";
+                Ui.click(nf, "ButtonOKClick");
+            });
+            Assert.True(EditorPanel.saveImporter(data));
+            Assert.Equal("Neu 1", suggested);
+            Assert.Equal(folder, suggestedFolder);
+            string file = Path.Combine(folder, "meine.xml");
+            Assert.Equal("Eintrag", new XmlData(file).AllItems[0].Name);
+            Assert.Equal(file, Config.Instance.RecentFiles[0]);
+            Assert.False(data.IsNew);
+        }
+
+        [Fact]
+        public void TemporaryLicenceSwitchesTheSaveButtonsOff()
+        {
+            Assert.True(License.getLicense().IsTemporary);
+            MainForm mf;
+            EditorPanel panel = openEditor(DataManager.GetImporter("xml", TestEnv.copyOfData("sample.xml")), out mf);
+            Editor editor = (Editor)tabControl(panel, 0);
+            Assert.False(Ui.get<Button>(editor, "buttonSave").Enabled);
+            Assert.False(Ui.get<Button>(editor, "buttonSaveAs").Enabled);
+            Assert.False(Ui.get<Button>(panel, "buttonSaveAll").Enabled);
+            mf.Close();
+        }
+    }
+}
