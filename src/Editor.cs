@@ -111,7 +111,7 @@ namespace HistoryExplorer {
 				col1 = this.dataGridViewItem.Columns[i];
 				// Columns.Index is the position in the collection, not DisplayIndex, so reordering
 				// columns in the grid does not change which headers are translated.
-				if(col1.Index >= 0 && col1.Index <= 15) {
+				if(col1.Index >= 0 && col1.Index <= 17) {
 					col1.HeaderText = Config.Instance.Translator.translate(col1.Name, col1.HeaderText);
 					col1.ToolTipText = Config.Instance.Translator.translate(col1.Name + "ToolTip", col1.ToolTipText);
 				}
@@ -578,8 +578,8 @@ namespace HistoryExplorer {
 					this.itemBindingListManager.StartOfEditing();
 					try {
 						foreach(DataGridViewCell cell in this.dataGridViewItem.SelectedCells) {
-							if(cell.ColumnIndex >= 0 && cell.ColumnIndex <= 14) {
-								if(cell.ColumnIndex == 14) {
+							if(cell.ColumnIndex >= 0 && cell.ColumnIndex <= 16) {
+								if(cell.ColumnIndex == 16) {
 									cell.Value = "1";
 								} else {
 									cell.Value = "";
@@ -1115,11 +1115,11 @@ namespace HistoryExplorer {
 			// Without the else branch, a row that became valid would stay red. Empty items are
 			// never marked.
 			if(iv != null && !iv.Item.isOk() && !iv.Item.isEmpty()) {
-				for(int i = 0; i < 15; i++) {
+				for(int i = 0; i < 17; i++) {
 					this.dataGridViewItem[i,e.RowIndex].Style.ForeColor = Color.Red;	
 				}
 			} else {
-				for(int i = 0; i < 15; i++) {
+				for(int i = 0; i < 17; i++) {
 					this.dataGridViewItem[i, e.RowIndex].Style.ForeColor = Color.Black;
 				}
 			}
@@ -1173,7 +1173,8 @@ namespace HistoryExplorer {
 
 		/// <summary>
 		/// The order of Columns.AddRange fixes the column indexes used elsewhere. setLanguage
-		/// translates indexes 0 to 15, and the Delete key and row painting touch indexes 0 to 14.
+		/// translates indexes 0 to 17 (up to ImageAvailable), and the Delete key and row painting touch
+		/// indexes 0 to 16 (up to Level).
 		/// Inserting or moving a column here shifts all of them.
 		/// </summary>
 		private void InitializeComponent() {

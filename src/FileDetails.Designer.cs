@@ -11,7 +11,7 @@ namespace HistoryExplorer
 		private System.Windows.Forms.TextBox textBoxDescription;
 		private System.Windows.Forms.Label labelVersion;
 		private System.Windows.Forms.TextBox textBoxVersion;
-		private System.Windows.Forms.Label labelDownloadBase;
+		private System.Windows.Forms.Label labelFileArchive;
 		private System.Windows.Forms.TextBox textBoxDownloadBase;
 		private System.Windows.Forms.Button buttonOK;
 		private System.Windows.Forms.Button buttonCancel;
@@ -35,7 +35,7 @@ namespace HistoryExplorer
 			this.textBoxDescription = new System.Windows.Forms.TextBox();
 			this.labelVersion = new System.Windows.Forms.Label();
 			this.textBoxVersion = new System.Windows.Forms.TextBox();
-			this.labelDownloadBase = new System.Windows.Forms.Label();
+			this.labelFileArchive = new System.Windows.Forms.Label();
 			this.textBoxDownloadBase = new System.Windows.Forms.TextBox();
 			this.buttonOK = new System.Windows.Forms.Button();
 			this.buttonCancel = new System.Windows.Forms.Button();
@@ -104,13 +104,13 @@ namespace HistoryExplorer
 			this.textBoxVersion.Size = new System.Drawing.Size(364, 20);
 			this.textBoxVersion.TabIndex = 7;
 			// 
-			// labelDownloadBase
+			// labelFileArchive
 			// 
-			this.labelDownloadBase.Location = new System.Drawing.Point(12, 199);
-			this.labelDownloadBase.Name = "labelDownloadBase";
-			this.labelDownloadBase.Size = new System.Drawing.Size(90, 20);
-			this.labelDownloadBase.TabIndex = 8;
-			this.labelDownloadBase.Text = "Archiv";
+			this.labelFileArchive.Location = new System.Drawing.Point(12, 199);
+			this.labelFileArchive.Name = "labelFileArchive";
+			this.labelFileArchive.Size = new System.Drawing.Size(90, 20);
+			this.labelFileArchive.TabIndex = 8;
+			this.labelFileArchive.Text = "Archiv";
 			// 
 			// textBoxDownloadBase
 			// 
@@ -149,7 +149,7 @@ namespace HistoryExplorer
 			this.Controls.Add(this.buttonCancel);
 			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.textBoxDownloadBase);
-			this.Controls.Add(this.labelDownloadBase);
+			this.Controls.Add(this.labelFileArchive);
 			this.Controls.Add(this.textBoxVersion);
 			this.Controls.Add(this.labelVersion);
 			this.Controls.Add(this.textBoxDescription);

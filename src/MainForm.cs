@@ -61,6 +61,11 @@ namespace HistoryExplorer
 		{
 			UITranslator translator = new UITranslator();
 			translator.doNotTranslate(labelData);
+			// The editor panel translates itself.
+			if (editorPanel != null)
+			{
+				translator.doNotTranslate(editorPanel);
+			}
 			translator.translateForm(this);
 			setImporter(DataManager.Importer, false, true, false);
 		}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using HistoryUtils;
@@ -12,6 +13,12 @@ namespace HistoryDrawing
 	public class UITranslator
 	{
 		private readonly List<Control> excluded = new List<Control>();
+
+		/// <summary>
+		/// The first text seen of each control, item and column, the designer's, is the default of
+		/// every later translation, so switching back to German brings it back.
+		/// </summary>
+		private static readonly ConditionalWeakTable<object, string> designerTexts = new ConditionalWeakTable<object, string>();
 
 		/// <summary>
 		/// Leaves control and its children untranslated.
@@ -32,7 +39,7 @@ namespace HistoryDrawing
 			{
 				return;
 			}
-			string text = translate(control.Name, control.Text);
+			string text = translate(control, control.Name, control.Text);
 			if (text != control.Text)
 			{
 				control.Text = text;
@@ -49,7 +56,7 @@ namespace HistoryDrawing
 			{
 				foreach (DataGridViewColumn column in (control as DataGridView).Columns)
 				{
-					column.HeaderText = translate(column.Name, column.HeaderText);
+					column.HeaderText = translate(column, column.Name, column.HeaderText);
 				}
 			}
 			foreach (Control child in control.Controls)
@@ -62,7 +69,7 @@ namespace HistoryDrawing
 		{
 			foreach (ToolStripItem item in items)
 			{
-				item.Text = translate(item.Name, item.Text);
+				item.Text = translate(item, item.Name, item.Text);
 				if (item is ToolStripDropDownItem)
 				{
 					translate((item as ToolStripDropDownItem).DropDownItems);
@@ -70,13 +77,13 @@ namespace HistoryDrawing
 			}
 		}
 
-		private static string translate(string key, string text)
+		private static string translate(object owner, string key, string text)
 		{
 			if (string.IsNullOrEmpty(key))
 			{
 				return text;
 			}
-			return Config.Instance.Translator.translate(key, text);
+			return Config.Instance.Translator.translate(key, designerTexts.GetValue(owner, delegate { return text; }));
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 
 namespace HistoryUtils
 {
@@ -15,7 +14,7 @@ namespace HistoryUtils
 
         public static string LanguageFolder
         {
-            get { return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "lang"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lang"); }
         }
 
         public Translator(string language)

@@ -18,7 +18,7 @@ namespace HistoryExplorer.Tests
         }
 
         /// <summary>The main window with importer in use and its editor panel open.</summary>
-        static EditorPanel openEditor(Importer importer, out MainForm mainForm)
+        internal static EditorPanel openEditor(Importer importer, out MainForm mainForm)
         {
             // The warning of the temporary licence is shown once per run; the licence test looks at the buttons.
             typeof(EditorPanel).GetField("WarnNoSave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
@@ -32,7 +32,7 @@ namespace HistoryExplorer.Tests
             throw new InvalidOperationException("no editor panel");
         }
 
-        static Control tabControl(EditorPanel panel, int tab)
+        internal static Control tabControl(EditorPanel panel, int tab)
         {
             return Ui.get<TabControl>(panel, "tabControlEditors").TabPages[tab].Controls[0];
         }

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using HistoryData;
+using HistoryUtils;
+using Xunit;
+
+namespace HistoryExplorer.Tests
+{
+    [Collection("server")]
+    public class LanguageTests
+    {
+        public LanguageTests(StubServer server)
+        {
+            TestEnv.newFolder();
+        }
+
+        [Fact]
+        public void OptionsSwitchesTheOpenEditorToEnglishAndBack()
+        {
+            MainForm mf;
+            EditorPanel panel = FormTests.openEditor(DataManager.GetImporter("xml", TestEnv.copyOfData("sample.xml")), out mf);
+            Button selectFile = Ui.get<Button>(panel, "selectFile");
+            DataGridViewColumn description = Ui.get<DataGridView>(FormTests.tabControl(panel, 0), "dataGridViewItem").Columns["Description"];
+            List<string> seen = new List<string> { selectFile.Text + "|" + description.HeaderText };
+            foreach (string language in new[] { "en", "de" })
+            {
+                Ui.answer(delegate(Form f)
+                {
+                    Ui.get<ComboBox>(f, "comboBoxLanguage").Text = language;
+                    Ui.click(f, "OKClick");
+                });
+                Ui.click(panel, "OptionsClick");
+                seen.Add(selectFile.Text + "|" + description.HeaderText);
+            }
+            Assert.Equal(new[] { "Daten auswählen|Beschreibung", "Select data|Description", "Daten auswählen|Beschreibung" }, seen);
+            mf.Close();
+        }
+
+        [Fact]
+        public void MissingKeysFallBackToTheDefaultOrTheKey()
+        {
+            Translator english = new Translator("en");
+            Assert.Equal("english", english.translate("language", "deutsch"));
+            Assert.Equal("Vorgabe", english.translate("NoSuchKey", "Vorgabe"));
+            Assert.Equal("NoSuchKey", english.translate("NoSuchKey"));
+            Assert.Equal("deutsch", new Translator("xx").translate("language", "deutsch"));
+            Assert.Equal(new[] { "de", "en" }, english.Languages);
+        }
+    }
+}
