@@ -964,9 +964,12 @@ namespace HistoryExplorer {
 		private void ButtonDiscardClick(object sender, EventArgs e) {
 			if(MessageBox.Show(HistoryUtils.Config.Instance.Translator.translate("WarnReload", "Möchten Sie die Datei tatsächlich neu laden? Alle Änderungen gehen verloren."), HistoryUtils.Config.Instance.Translator.translate("Warning", "Warnung"), MessageBoxButtons.OKCancel) == DialogResult.OK) {
 				// Undo/redo is cleared so that undo cannot bring back the discarded edits.
+				// Like the other list changes, the new list is filled while the grid is detached.
+				int visibleIndex = this.unbindDataGrid();
 				Importer.reload();
 				this.itemBindingListManager.resetItems(this.Importer.AllItems);
 				this.itemBindingListManager.clearUndoRedo();
+				this.bindDataGrid(visibleIndex);
 			}
 			focusDataGrid();
 		}

@@ -156,12 +156,15 @@ namespace HistoryExplorer
 			editorPanel.startEditing();
 		}
 
-		/// <summary>Called by the editor panel when it goes back to the main window.</summary>
+		/// <summary>
+		/// Called by the editor panel when it goes back to the main window. The data in use may have
+		/// changed there (a new or converted file), so it is remembered again.
+		/// </summary>
 		public void editorClosing()
 		{
 			editorPanel = null;
 			panelMain.Visible = true;
-			setImporter(DataManager.Importer, false, true, true);
+			setImporter(DataManager.Importer, true, true, true);
 		}
 
 		/// <summary>Saves the modified data, unless the licence is temporary.</summary>

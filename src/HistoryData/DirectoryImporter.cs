@@ -31,8 +31,10 @@ namespace HistoryData
             }
         }
 
+        /// <summary>Adds a file importer; one of the same file is replaced.</summary>
         public void AddImporter(Importer importer)
         {
+            importers.RemoveAll(delegate(Importer i) { return i.Resource == importer.Resource; });
             importers.Add(importer);
             rebuildLists();
         }

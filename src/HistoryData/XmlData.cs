@@ -35,9 +35,10 @@ namespace HistoryData
 
         public override void reload()
         {
-            ItemMetaInformation info = new ItemMetaInformation();
-            info.ImageBase = Information.ImageBase;
-            Information = info;
+            // The information object stays the same, so the editor and the items keep seeing it.
+            ItemMetaInformation info = Information;
+            info.Title = info.Author = info.Description = info.Version = info.DownloadBase = "";
+            info.Modified = false;
             if (!File.Exists(Resource))
             {
                 AllItems = new List<Item>();

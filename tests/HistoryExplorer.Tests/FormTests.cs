@@ -26,6 +26,7 @@ namespace HistoryExplorer.Tests
             DataManager.Importer = importer;
             mainForm.Show();
             mainForm.ButtonEditClick(null, null);
+            Application.DoEvents();
             foreach (Control c in mainForm.Controls)
                 if (c is EditorPanel)
                     return (EditorPanel)c;
@@ -86,16 +87,35 @@ namespace HistoryExplorer.Tests
         public void FolderGetsATabPerFileAndTheSheetIsConvertedToXml()
         {
             string folder = Path.GetDirectoryName(TestEnv.copyOfData("sample.xml"));
-            File.Copy(Path.Combine(TestEnv.DataFolder, "sample.xlsx"), Path.Combine(folder, "sheet.xlsx"));
+            File.Copy(Path.Combine(TestEnv.DataFolder, "sample.xlsx"), Path.Combine(folder, "sample.xlsx"));
             MainForm mf;
             EditorPanel panel = openEditor(DataManager.GetImporter("dir", folder), out mf);
-            Assert.IsType<Editor>(tabControl(panel, 0));
-            ConvertXlsToXml convert = Assert.IsType<ConvertXlsToXml>(tabControl(panel, 1));
+            ConvertXlsToXml convert = Assert.IsType<ConvertXlsToXml>(tabControl(panel, 0));
+            Assert.IsType<Editor>(tabControl(panel, 1));
 
+            List<string> messages = new List<string>();
+            Ui.answer(Ui.message(messages, DialogResult.OK));
             Ui.click(convert, "ButtonConvertXlsToXmlClick");
-            Assert.Equal(3, new XmlData(Path.Combine(folder, "sheet.xml")).AllItems.Count);
-            Assert.Equal("Augustus", names(Assert.IsType<Editor>(tabControl(panel, 1))).Split(',')[0]);
-            Assert.Equal(new[] { "xml", "xml" }, Array.ConvertAll(new List<Importer>(DataManager.Importer.FileImporters).ToArray(), i => i.Type));
+            Assert.Single(messages);
+            Assert.Equal(3, new XmlData(Path.Combine(folder, "sample.xml")).AllItems.Count);
+            Assert.Equal("Augustus", names(Assert.IsType<Editor>(tabControl(panel, 0))).Split(',')[0]);
+            Assert.Equal(new[] { "sample.xml" }, DataManager.Importer.FileImporters.Select(i => Path.GetFileName(i.Resource)).ToArray());
+            mf.Close();
+        }
+
+        [Fact]
+        public void DiscardReloadsTheFileAndLeavesNothingModified()
+        {
+            MainForm mf;
+            Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
+            editor.ItemBindingListManager.BindingList[0].ItemName = "geändert";
+            DataManager.Importer.Information.Title = "neu";
+            DataManager.Importer.Information.Modified = true;
+            Ui.answer(Ui.message(new List<string>(), DialogResult.OK));
+            Ui.click(editor, "ButtonDiscardClick");
+            Assert.Equal("Luther,Caesar,Mondlandung", names(editor));
+            Assert.Equal("Beispiel", DataManager.Importer.Information.Title);
+            Assert.False(editor.ItemBindingListManager.Modified);
             mf.Close();
         }
 
