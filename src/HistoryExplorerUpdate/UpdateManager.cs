@@ -106,7 +106,12 @@ namespace HistoryExplorerUpdate {
 			this.dataUpdaters = new List<DataUpdater>();
 		}
 
+		/// <summary>
+		/// Ends the program. The windows are closed first: a window still open when the process
+		/// ends is finalized on a dying runtime (Mono fails there).
+		/// </summary>
 		public static void terminateProcess() {
+			System.Windows.Forms.Application.Exit();
 			Environment.Exit(0);
 		}
 
