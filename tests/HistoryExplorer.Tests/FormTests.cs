@@ -151,6 +151,24 @@ namespace HistoryExplorer.Tests
         }
 
         [Fact]
+        public void DeleteKeyClearsTheSelectedCellsAndResetsTheLevel()
+        {
+            MainForm mf;
+            Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
+            DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
+            grid.CurrentCell = grid.Rows[1].Cells["Level"];
+            grid.Rows[1].Cells["Author"].Selected = true;
+            grid.Rows[1].Cells["Description"].Selected = true;
+            grid.Focus();
+            pressKey(editor, Keys.Delete);
+            ItemView caesar = (ItemView)grid.Rows[1].DataBoundItem;
+            Assert.Equal("1", caesar.Level);
+            Assert.Equal("", caesar.Description ?? "");
+            Assert.Equal("Caesar", caesar.ItemName);
+            mf.Close();
+        }
+
+        [Fact]
         public void EditorFiltersByLevelTimeAreaAndTextAndClears()
         {
             MainForm mf;
