@@ -648,7 +648,7 @@ namespace HistoryExplorer {
 			if(!link.StartsWith("http")) {
 				link = "http://" + link;
 			}
-			System.Diagnostics.Process.Start(link);
+			HistoryUtils.Shell.open(link);
 		}
 		#endregion
 
@@ -741,7 +741,7 @@ namespace HistoryExplorer {
 
 		private void ButtonSearchGoogleClick(object sender, EventArgs e) {
 			if(this.dataGridViewItem.CurrentRow.Index >= 0) {
-				System.Diagnostics.Process.Start(Config.Instance.Translator.translate("SearchGoogle", "https://www.google.com/search?q=") + this.encodeDetailItem());
+				HistoryUtils.Shell.open(Config.Instance.Translator.translate("SearchGoogle", "https://www.google.com/search?q=") + this.encodeDetailItem());
 			}
 
 		}
@@ -749,13 +749,13 @@ namespace HistoryExplorer {
 		private void ButtonSerachWikipediaClick(object sender, EventArgs e) {
 			if(this.dataGridViewItem.CurrentRow.Index >= 0) {
 				// The Wikipedia search sends the name only, without namespaces.
-				System.Diagnostics.Process.Start(Config.Instance.Translator.translate("SearchWikipedia", "http://de.wikipedia.org/wiki/Special:Search?search=") + this.encodeDetailItem(false));
+				HistoryUtils.Shell.open(Config.Instance.Translator.translate("SearchWikipedia", "http://de.wikipedia.org/wiki/Special:Search?search=") + this.encodeDetailItem(false));
 			}
 		}
 
 		private void ButtonSearchYoutubeClick(object sender, EventArgs e) {
 			if(this.dataGridViewItem.CurrentRow.Index >= 0) {
-				System.Diagnostics.Process.Start(Config.Instance.Translator.translate("SearchYoutube", "http://www.youtube.com/results?search_query=") + this.encodeDetailItem());
+				HistoryUtils.Shell.open(Config.Instance.Translator.translate("SearchYoutube", "http://www.youtube.com/results?search_query=") + this.encodeDetailItem());
 			}
 		}
 

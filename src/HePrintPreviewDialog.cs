@@ -21,8 +21,9 @@ namespace HistoryExplorer
         }
         private void Document_BeginPrint(Object sender, PrintEventArgs e)
         {
-            // Recorded so EndPrint can tell a preview render from a real print.
-            Action = e.PrintAction;
+            // Recorded so EndPrint can tell a preview render from a real print. Mono's PrintAction is
+            // always PrintToFile, so the preview is told by the document's print controller.
+            Action = Document.PrintController.IsPreview ? PrintAction.PrintToPreview : e.PrintAction;
         }
         private void Document_EndPrint(Object sender, PrintEventArgs e)
         {

@@ -60,12 +60,12 @@ namespace HistoryExplorer
 
 		private void LinkLabelLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			System.Diagnostics.Process.Start("https://www.product-site.example");
+			HistoryUtils.Shell.open("https://www.product-site.example");
 		}
 
 		private void MailLabelLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			System.Diagnostics.Process.Start("mailto://info@product-site.example");
+			HistoryUtils.Shell.open("mailto://info@product-site.example");
 		}
 
 		private void InfoFormClosing(object sender, FormClosingEventArgs e)

@@ -610,7 +610,7 @@ namespace HistoryExplorer
                 {
                     Directory.CreateDirectory(s);
                 }
-                System.Diagnostics.Process.Start(s);
+                HistoryUtils.Shell.open(s);
             }
             catch
             {

@@ -333,6 +333,51 @@ namespace HistoryExplorer.Tests
         }
 
         [Fact]
+        public void PrintPreviewStaysOpenAfterItsPagesWereRendered()
+        {
+            MainForm mf = new MainForm();
+            DataManager.Importer = DataManager.GetImporter("xml", TestEnv.copyOfData("sample.xml"));
+            mf.Show();
+            int printed = 0;
+            bool openAfterRendering = false;
+            Ui.answer(delegate(Form f)
+            {
+                // The whole render, EndPrint included, runs within one message: once all entries are printed, EndPrint has fired.
+                for (int i = 0; i < 100 && (printed = Ui.get<int>(mf, "printedItems")) < 3; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                openAfterRendering = f.Visible && f.DialogResult == DialogResult.None;
+                f.Close();
+            });
+            Ui.click(mf, "ButtonPrintClick");
+            Assert.Equal(3, printed);
+            Assert.True(openAfterRendering);
+            mf.Close();
+        }
+
+        [Fact]
+        public void GoogleSearchOpensTheRowsNameThroughXdgOpen()
+        {
+            string bin = TestEnv.newFolder(), opened = Path.Combine(bin, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + opened + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            MainForm mf;
+            Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
+            DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Ui.click(editor, "ButtonSearchGoogleClick");
+            for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                System.Threading.Thread.Sleep(50);
+            Environment.SetEnvironmentVariable("PATH", path);
+            Assert.Equal("https://www.google.com/search?q=Caesar+Rom", File.ReadAllText(opened).Trim());
+            mf.Close();
+        }
+
+        [Fact]
         public void TemporaryLicenceSwitchesTheSaveButtonsOff()
         {
             Assert.True(License.getLicense().IsTemporary);
