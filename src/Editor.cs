@@ -60,6 +60,10 @@ namespace HistoryExplorer {
 			// Grid data errors are swallowed; an invalid cell value is dropped without an
 			// exception dialog.
 			dataGridViewItem.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(dataGridViewItem_DataError);
+			// Mono's grid shows no column or cell context menu, so there the grid carries the area menu.
+			if(System.Environment.OSVersion.Platform == PlatformID.Unix) {
+				this.dataGridViewItem.ContextMenuStrip = this.contextMenuStripNamespace;
+			}
 			if(!SystemInformation.TerminalServerSession) {
 				if(System.Environment.OSVersion.Platform != PlatformID.Unix && System.Environment.OSVersion.Platform != PlatformID.MacOSX) {
 					Type dataGridViewType = typeof(DataGridView);
@@ -119,14 +123,15 @@ namespace HistoryExplorer {
 			this.renameToolStripMenuItem.Text = Config.Instance.Translator.translate(this.renameToolStripMenuItem.Name);
 
 
-			// Items.Clear resets SelectedIndex to -1, so the index is saved and restored. This
-			// relies on the refilled list having the same order.
-			int index = this.calenderTo.SelectedIndex;
+			// Items.Clear resets SelectedIndex to -1, so the index of the text shown (also when it
+			// was set as text only) is saved and restored. This relies on the refilled list having
+			// the same order.
+			int index = this.calenderTo.FindStringExact(this.calenderTo.Text);
 			this.calenderTo.Items.Clear();
 			this.calenderTo.Items.AddRange(BigDateTime.CalenderNamesShort);
 			this.calenderTo.SelectedIndex = index;
 
-			index = this.calenderFrom.SelectedIndex;
+			index = this.calenderFrom.FindStringExact(this.calenderFrom.Text);
 			this.calenderFrom.Items.Clear();
 			this.calenderFrom.Items.AddRange(BigDateTime.CalenderNamesShort);
 			this.calenderFrom.SelectedIndex = index;
@@ -296,6 +301,14 @@ namespace HistoryExplorer {
 
 		//Button AddRowbefore
 		private void ButtonAddBeforeClick(object sender, EventArgs e) {
+			// With no entries the new entry is appended with the grid detached: Mono's grid fails
+			// when its new-row line is made current.
+			if(this.itemBindingListManager.BindingList.Count == 0) {
+				int visiblePos = this.unbindDataGrid();
+				this.itemBindingListManager.insertNewAt(0);
+				this.bindDataGrid(visiblePos);
+				return;
+			}
 			if(this.positionNewRow()) {
 				this.itemBindingListManager.insertNewAt(this.itemBindingListManager.BindingList.Count);
 				return;
@@ -613,12 +626,13 @@ namespace HistoryExplorer {
 					// A single-row drag, or a drag that starts on the new-row placeholder, copies
 					// nothing.
 					if(firstRowIndex < lastRowIndex && lastCellDownY != this.dataGridViewItem.NewRowIndex) {
-						// When the range reaches the placeholder row, it is made current and
-						// marked dirty so the grid turns it into a real row before values are
-						// written into it.
+						// When the range reaches the placeholder row, a new entry takes its place,
+						// added with the grid detached, before values are written into it. Making
+						// the placeholder current and dirty instead fails in Mono's grid.
 						if(this.dataGridViewItem.Rows[lastRowIndex].IsNewRow) {
-							this.dataGridViewItem.CurrentCell = this.dataGridViewItem.Rows[lastRowIndex].Cells[0];
-							this.dataGridViewItem.NotifyCurrentCellDirty(true);
+							int visiblePos = this.unbindDataGrid();
+							this.itemBindingListManager.insertNewAt(this.itemBindingListManager.BindingList.Count);
+							this.bindDataGrid(visiblePos);
 						}
 
 						this.dataGridViewItem.BeginEdit(false);
@@ -689,6 +703,13 @@ namespace HistoryExplorer {
 			NamespaceCollection nsc = ics.getNamespaces(true);
 			this.setFilterLevels(ics);
 			setFilterAreasText(nsc, deselected);
+			// Mono does not refresh the bound detail boxes when the grid sets a property, so each
+			// box that is not being edited reads its value again.
+			foreach(Control box in new Control[] { detailDescription, detailBible, detailLiterature, detailLinks, detailInfo }) {
+				if(!box.Focused) {
+					box.DataBindings[0].ReadValue();
+				}
+			}
 		}
 
 		// filter buttons event handler
@@ -1073,10 +1094,10 @@ namespace HistoryExplorer {
 							foreach(ItemView iv3 in this.bindingSourceItems) {
 								if(iv3 != null && iv3.Namespace != null) {
 									myns = iv3.Namespace;
-									// The old name is replaced as a prefix, so entries below the
-									// renamed area keep their remaining path. The count shown is
+									// The area and the areas below it are renamed, so entries below
+									// the renamed area keep their remaining path. The count shown is
 									// the number of rows changed.
-									if(myns.StartsWith(frm.OldName)) {
+									if(myns == frm.OldName || myns.StartsWith(frm.OldName + ".")) {
 										myns = myns.Substring(frm.OldName.Length);
 										iv3.Namespace = frm.NewName + myns;
 										modified++;

@@ -39,7 +39,9 @@ namespace HistoryDrawing
 			{
 				return;
 			}
-			string text = translate(control, control.Name, control.Text);
+			// What the user types or picks in a box is not a text to translate.
+			bool input = control is ComboBox || (control is TextBoxBase && !(control as TextBoxBase).ReadOnly);
+			string text = input ? control.Text : translate(control, control.Name, control.Text);
 			if (text != control.Text)
 			{
 				control.Text = text;

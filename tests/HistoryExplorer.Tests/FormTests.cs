@@ -204,11 +204,12 @@ namespace HistoryExplorer.Tests
         }
 
         [Fact]
-        public void EditorRenamesAnArea()
+        public void EditorRenamesAnAreaAndTheAreasBelowItFromTheGridsMenu()
         {
             MainForm mf;
             Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
             DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
+            editor.ItemBindingListManager.BindingList[2].Namespace = "Kirchenmusik";
             grid.CurrentCell = grid.Rows[0].Cells[0];
             List<string> messages = new List<string>();
             string suggested = null;
@@ -220,10 +221,44 @@ namespace HistoryExplorer.Tests
                 rename.NewName = "Glaube";
                 f.DialogResult = DialogResult.OK;
             }, Ui.message(messages));
-            Ui.click(editor, "renameToolStripMenuItem_Click");
+            grid.ContextMenuStrip.Items["renameToolStripMenuItem"].PerformClick();
             Assert.Equal("Kirche.Reformation", suggested);
             Assert.Equal("Glaube.Reformation", ((ItemView)grid.Rows[0].DataBoundItem).Namespace);
+            Assert.Equal("Kirchenmusik", ((ItemView)grid.Rows[2].DataBoundItem).Namespace);
             Assert.Single(messages);
+            mf.Close();
+        }
+
+        [Fact]
+        public void AddInAFileWithoutEntriesAddsOneEntry()
+        {
+            string file = Path.Combine(TestEnv.newFolder(), "leer.xml");
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><historydata><information><title>Leer</title></information></historydata>");
+            MainForm mf;
+            Editor editor = openFileInEditor(file, out mf);
+            Ui.click(editor, "ButtonAddBeforeClick");
+            Application.DoEvents();
+            Assert.Single(editor.ItemBindingListManager.BindingList);
+            Assert.Single(editor.ItemBindingListManager.copyList());
+            mf.Close();
+        }
+
+        [Fact]
+        public void DescriptionEditedInTheGridReachesTheDetailsBoxAndSurvivesFocusingIt()
+        {
+            MainForm mf;
+            Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
+            DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
+            TextBoxBase details = Ui.get<TextBoxBase>(editor, "detailDescription");
+            grid.CurrentCell = grid.Rows[0].Cells["Description"];
+            grid.Rows[0].Cells["Description"].Value = "Kirchenlehrer";
+            string shown = details.Text;
+            details.Focus();
+            Application.DoEvents();
+            grid.Focus();
+            Application.DoEvents();
+            Assert.Equal("Kirchenlehrer", shown);
+            Assert.Equal("Kirchenlehrer", editor.ItemBindingListManager.BindingList[0].Description);
             mf.Close();
         }
 

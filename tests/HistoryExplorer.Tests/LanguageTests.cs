@@ -37,6 +37,35 @@ namespace HistoryExplorer.Tests
         }
 
         [Fact]
+        public void TimeFilterKeepsTheCalendarShownAcrossALanguageSwitch()
+        {
+            MainForm mf;
+            EditorPanel panel = FormTests.openEditor(DataManager.GetImporter("xml", TestEnv.copyOfData("sample.xml")), out mf);
+            Editor editor = (Editor)FormTests.tabControl(panel, 0);
+            ComboBox calender = Ui.get<ComboBox>(editor, "calenderFrom");
+            TextBox year = Ui.get<TextBox>(editor, "yearFrom");
+            List<string> seen = new List<string>();
+            // First with the calendar as the editor sets it, then with one picked and a year typed before the switch.
+            foreach (string language in new[] { "en", "de" })
+            {
+                Ui.answer(delegate(Form f)
+                {
+                    Ui.get<ComboBox>(f, "comboBoxLanguage").Text = language;
+                    Ui.click(f, "OKClick");
+                });
+                Ui.click(panel, "OptionsClick");
+                if (language == "en")
+                    year.Text = "50";
+                Ui.click(editor, "ButtonFilterClick");
+                seen.Add(calender.Text + " " + year.Text + " " + editor.ItemBindingListManager.BindingList.Count);
+                calender.SelectedIndex = 1;
+                year.Text = "1500";
+            }
+            Assert.Equal(new[] { "BC 50 3", "nC 1500 2" }, seen);
+            mf.Close();
+        }
+
+        [Fact]
         public void MissingKeysFallBackToTheDefaultOrTheKey()
         {
             Translator english = new Translator("en");
