@@ -1,5 +1,8 @@
 #!/bin/bash
-# Stand-in for the HistoryExplorer download server (see GAPS.md, "The server and its stand-in").
+# Stand-in for the HistoryExplorer download server. It serves download/historydata/ (the list of
+# archives, each archive's list of data files "file - description", their versions "file version"
+# and the data files as zips with their images under images/) and download/software/version.txt
+# (the newest program version).
 # Serves a copy of stubs/www on http://127.0.0.1:PORT (PORT = $1, default 8765) with
 # python3 -m http.server, in the foreground (background it to use it; the script execs the
 # server, so killing the script's pid stops it). listofarchives.txt is a template: "@PORT@"

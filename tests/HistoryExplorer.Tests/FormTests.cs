@@ -38,7 +38,7 @@ namespace HistoryExplorer.Tests
             return Ui.get<TabControl>(panel, "tabControlEditors").TabPages[tab].Controls[0];
         }
 
-        static Editor openFileInEditor(string file, out MainForm mainForm)
+        internal static Editor openFileInEditor(string file, out MainForm mainForm)
         {
             return (Editor)tabControl(openEditor(DataManager.GetImporter("xml", file), out mainForm), 0);
         }
