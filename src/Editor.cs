@@ -63,6 +63,14 @@ namespace HistoryExplorer {
 			// Mono's grid shows no column or cell context menu, so there the grid carries the area menu.
 			if(System.Environment.OSVersion.Platform == PlatformID.Unix) {
 				this.dataGridViewItem.ContextMenuStrip = this.contextMenuStripNamespace;
+				// Mono's grid adds the entry of its new-row line as a pending entry that it cancels
+				// on every later move, even within the line: the entry is kept at once, and the
+				// Editor drops it where it is left empty (DataGridViewItemCellEnter).
+				this.dataGridViewItem.UserAddedRow += delegate {
+					this.gridEntry = (ItemView)this.bindingSourceItems.Current;
+					this.bindingSourceItems.EndEdit();
+				};
+				this.dataGridViewItem.UserDeletedRow += delegate { this.setAllowNew(true); };
 			}
 			if(!SystemInformation.TerminalServerSession) {
 				if(System.Environment.OSVersion.Platform != PlatformID.Unix && System.Environment.OSVersion.Platform != PlatformID.MacOSX) {
@@ -109,6 +117,8 @@ namespace HistoryExplorer {
 			ut.doNotTranslate(this.labelLineNr);
 
 			ut.translate(this);
+			// The areas button gets its word in the new language and keeps the counts it shows.
+			this.filterAreas.Text = Config.Instance.Translator.translate("Areas", "Bereiche") + this.filterAreas.Text.Substring(this.filterAreas.Text.IndexOf(" ("));
 
 			DataGridViewColumn col1;
 			for(int i = 0; i < dataGridViewItem.Columns.Count;i++) {
@@ -1149,8 +1159,64 @@ namespace HistoryExplorer {
 			}
 		}
 
+		/// <summary>
+		/// Mono only: the entry that the grid added for its new-row line, until the user leaves it.
+		/// </summary>
+		private ItemView gridEntry = null;
+
+		/// <summary>
+		/// Mono's grid fails where it adds the entry of its new-row line while that line is
+		/// current: it removes the current line and cancels what it just added. So when the user
+		/// steps onto the line, the last entry is made current first. When the grid itself moves
+		/// onto the next new-row line after its entry, it adds nothing (the list takes no new
+		/// entries until endGridEntry).
+		/// </summary>
 		private void DataGridViewItemCellEnter(object sender, DataGridViewCellEventArgs e) { 
-		   
+			if(System.Environment.OSVersion.Platform != PlatformID.Unix) {
+				return;
+			}
+			bool newRowLine = e.RowIndex >= this.bindingSourceItems.Count;
+			if(this.gridEntry == null) {
+				if(newRowLine) {
+					this.dataGridViewItem.CurrentCell = e.RowIndex > 0 ? this.dataGridViewItem[e.ColumnIndex, e.RowIndex - 1] : null;
+				}
+			} else if(newRowLine || this.bindingSourceItems[e.RowIndex] != this.gridEntry) {
+				if(newRowLine) {
+					this.setAllowNew(false);
+				}
+				this.BeginInvoke(new MethodInvoker(this.endGridEntry));
+			}
+		}
+
+		/// <summary>
+		/// Once the grid has left the entry it added, drops it if it is still empty; where the
+		/// grid then stands on the new-row line, steps onto it again so that it adds the next entry.
+		/// </summary>
+		private void endGridEntry() {
+			this.setAllowNew(true);
+			DataGridViewCell cell = this.dataGridViewItem.CurrentCell;
+			if(this.gridEntry == null || (cell != null && cell.RowIndex < this.bindingSourceItems.Count && this.bindingSourceItems[cell.RowIndex] == this.gridEntry)) {
+				return;
+			}
+			if(this.gridEntry.Item.isEmpty()) {
+				this.itemBindingListManager.BindingList.Remove(this.gridEntry);
+			}
+			this.gridEntry = null;
+			if(cell != null && cell.RowIndex == this.dataGridViewItem.NewRowIndex && cell.RowIndex > 0) {
+				this.dataGridViewItem.CurrentCell = this.dataGridViewItem[cell.ColumnIndex, cell.RowIndex - 1];
+				this.dataGridViewItem.CurrentCell = this.dataGridViewItem[cell.ColumnIndex, cell.RowIndex];
+			}
+		}
+
+		/// <summary>
+		/// Sets whether the list takes new entries without telling the grid, which would rebuild
+		/// its rows.
+		/// </summary>
+		private void setAllowNew(bool allowNew) {
+			System.ComponentModel.BindingList<ItemView> list = this.itemBindingListManager.BindingList;
+			list.RaiseListChangedEvents = false;
+			list.AllowNew = allowNew;
+			list.RaiseListChangedEvents = true;
 		}
 
 		private void DataGridViewItemCellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e) {

@@ -244,6 +244,30 @@ namespace HistoryExplorer.Tests
         }
 
         [Fact]
+        public void EntryTypedIntoTheNewRowLineIsKeptAndSteppingAcrossTheLineLeavesNoEmptyEntry()
+        {
+            MainForm mf;
+            Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
+            DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["ItemName"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "Telemann";
+            Ui.call(grid, "ProcessDialogKey", Keys.Tab);
+            Application.DoEvents();
+            // Onto the new-row line, along it and back up, as the arrow keys do.
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["ItemName"];
+            Application.DoEvents();
+            grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells["StartDateTime"];
+            Application.DoEvents();
+            grid.CurrentCell = grid.Rows[0].Cells["ItemName"];
+            Application.DoEvents();
+            Assert.Equal("Luther,Caesar,Mondlandung,Telemann", names(editor));
+            Assert.Equal(4, editor.ItemBindingListManager.copyList().Count);
+            mf.Close();
+        }
+
+        [Fact]
         public void DescriptionEditedInTheGridReachesTheDetailsBoxAndSurvivesFocusingIt()
         {
             MainForm mf;

@@ -21,7 +21,8 @@ namespace HistoryExplorer.Tests
             EditorPanel panel = FormTests.openEditor(DataManager.GetImporter("xml", TestEnv.copyOfData("sample.xml")), out mf);
             Button selectFile = Ui.get<Button>(panel, "selectFile");
             DataGridViewColumn description = Ui.get<DataGridView>(FormTests.tabControl(panel, 0), "dataGridViewItem").Columns["Description"];
-            List<string> seen = new List<string> { selectFile.Text + "|" + description.HeaderText };
+            Button areas = Ui.get<Button>(FormTests.tabControl(panel, 0), "filterAreas");
+            List<string> seen = new List<string> { selectFile.Text + "|" + description.HeaderText + "|" + areas.Text };
             foreach (string language in new[] { "en", "de" })
             {
                 Ui.answer(delegate(Form f)
@@ -30,9 +31,9 @@ namespace HistoryExplorer.Tests
                     Ui.click(f, "OKClick");
                 });
                 Ui.click(panel, "OptionsClick");
-                seen.Add(selectFile.Text + "|" + description.HeaderText);
+                seen.Add(selectFile.Text + "|" + description.HeaderText + "|" + areas.Text);
             }
-            Assert.Equal(new[] { "Daten auswählen|Beschreibung", "Select data|Description", "Daten auswählen|Beschreibung" }, seen);
+            Assert.Equal(new[] { "Daten auswählen|Beschreibung|Bereiche (2/2)", "Select data|Description|Areas (2/2)", "Daten auswählen|Beschreibung|Bereiche (2/2)" }, seen);
             mf.Close();
         }
 
