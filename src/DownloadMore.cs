@@ -331,8 +331,8 @@ namespace HistoryExplorer {
 				if (this.checkedListBoxDownloads.GetItemChecked(i)) {
 					string name = (string)(this.checkedListBoxDownloads.Items[i]);
 					// A list line has the form "file - description", and the file name is the text
-					// before the first " - ".
-					string file = name.Substring(0, name.IndexOf(" - "));
+					// before the first " - ". A line without a description is the file name alone.
+					string file = name.IndexOf(" - ") < 0 ? name : name.Substring(0, name.IndexOf(" - "));
 
 					if (!this.isInFolder(file)) {
 						MessageBox.Show(Config.Instance.Translator.translate("DownloadFailed", "Laden fehlgeschlagen") + " (" + file + ")");
@@ -346,6 +346,7 @@ namespace HistoryExplorer {
 			// The handler is attached only for this loop. It appends the percentage to
 			// labelProgressTxt, the download message.
 			UpdateManager.Instance.UpdateProgressInfo += UpdateManager_Instance_UpdateProgressInfo;
+			IList<DataUpdater> downloaded = new List<DataUpdater>();
 			foreach (DataUpdater updater in updaters) {
 				try {
 					updater.cleanUp();
@@ -364,6 +365,7 @@ namespace HistoryExplorer {
 					this.labelProgress.Text = Config.Instance.Translator.translate("finalizing", "Laden wird abgeschlossen") + " (" + updater.FileName + ")";
 					this.labelProgress.Refresh();
 					updater.finalizeUpdate();
+					downloaded.Add(updater);
 				} catch {
 					this.labelProgress.Text = "";
 					this.labelProgress.Refresh();
@@ -376,15 +378,16 @@ namespace HistoryExplorer {
 			this.labelProgress.Text = Config.Instance.Translator.translate("done", "fertig");
 			this.labelProgress.Refresh();
 
-			if (this.checkBoxOpenAfterDownload.Checked && updaters.Count > 0) {
+			// Only the files that were downloaded are opened.
+			if (this.checkBoxOpenAfterDownload.Checked && downloaded.Count > 0) {
 				Config.Instance.LastPathForImport = this.Folder;
-				if (updaters.Count > 1) {
+				if (downloaded.Count > 1) {
 					// Several files are opened as a directory, taken from the folder of the first
 					// file. A single file is opened by the xml importer. The caller reads the
 					// result through Importer.
-					this.importer = DataManager.GetImporter("dir", Path.GetDirectoryName(updaters[0].FullFileName));
+					this.importer = DataManager.GetImporter("dir", Path.GetDirectoryName(downloaded[0].FullFileName));
 				} else {
-					this.importer = DataManager.GetImporter("xml", updaters[0].FullFileName);
+					this.importer = DataManager.GetImporter("xml", downloaded[0].FullFileName);
 				}
 			} else {
 				this.importer = null;

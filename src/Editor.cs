@@ -146,13 +146,18 @@ namespace HistoryExplorer {
 			this.calenderFrom.Items.AddRange(BigDateTime.CalenderNamesShort);
 			this.calenderFrom.SelectedIndex = index;
 
-			// While the calendar columns' items are cleared and refilled, the grid is bound to the
-			// placeholder source. The real list is rebound afterwards, if one exists yet.
+			// While the calendar and reliability columns' items are cleared and refilled, the grid
+			// is bound to the placeholder source. The real list is rebound afterwards, if one
+			// exists yet.
 			this.bindingSourceItems.DataSource = this.itemDataSource;
 			this.StartDateTimeCalender.Items.Clear();
 			this.StartDateTimeCalender.Items.AddRange(BigDateTime.CalenderNames);
 			this.EndDateTimeCalender.Items.Clear();
 			this.EndDateTimeCalender.Items.AddRange(BigDateTime.CalenderNames);
+			this.StartDateTimeReliability.Items.Clear();
+			this.StartDateTimeReliability.Items.AddRange(BigDateTime.Reliabilities);
+			this.EndDateTimeReliability.Items.Clear();
+			this.EndDateTimeReliability.Items.AddRange(BigDateTime.Reliabilities);
 			if(this.itemBindingListManager != null) {
 				this.bindingSourceItems.DataSource = this.itemBindingListManager.BindingList;
 			}
@@ -411,8 +416,9 @@ namespace HistoryExplorer {
 		private Filter getFilter() {
 			ComplexFilter cf = new ComplexFilter();
 			// Level Filter
-			if(this.filterLevel.Text.Trim() != "") {
-				int level = System.Convert.ToInt32(this.filterLevel.Text);
+			// Text that is not a number sets no level filter, as an empty box does.
+			int level;
+			if(int.TryParse(this.filterLevel.Text.Trim(), out level)) {
 				LevelFilter lf = new LevelFilter(level);
 				cf.Filters.Add(lf);
 			}
@@ -493,10 +499,10 @@ namespace HistoryExplorer {
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
 			// Read before any change, because pasting rewrites the selection.
 			bool positionedRowNew = this.positionNewRow();
-			// True only when no detail text box has focus and no cell is being edited. Only then
-			// are Ctrl+X/C/V/Z/Y taken as row operations; otherwise they fall through to base
-			// handling and act on text.
-			bool detailContainsFocus = !(this.detailDescription.Focused || this.detailBible.Focused || this.detailLinks.Focused || this.detailLiterature.Focused || this.detailInfo.Focused || this.dataGridViewItem.IsCurrentCellInEditMode);
+			// True only when no detail text box or filter field has focus and no cell is being
+			// edited. Only then are Ctrl+X/C/V/Z/Y taken as row operations; otherwise they fall
+			// through to base handling and act on text.
+			bool detailContainsFocus = !(this.detailDescription.Focused || this.detailBible.Focused || this.detailLinks.Focused || this.detailLiterature.Focused || this.detailInfo.Focused || this.groupBoxFilter.ContainsFocus || this.dataGridViewItem.IsCurrentCellInEditMode);
 
 			if(keyData == (Keys.X | Keys.Control)) {
 				if(detailContainsFocus) {
@@ -771,21 +777,21 @@ namespace HistoryExplorer {
 		#region  detail  button search link events
 
 		private void ButtonSearchGoogleClick(object sender, EventArgs e) {
-			if(this.dataGridViewItem.CurrentRow.Index >= 0) {
+			if(this.dataGridViewItem.CurrentRow != null && this.dataGridViewItem.CurrentRow.DataBoundItem != null) {
 				HistoryUtils.Shell.open(Config.Instance.Translator.translate("SearchGoogle", "https://www.google.com/search?q=") + this.encodeDetailItem());
 			}
 
 		}
 
 		private void ButtonSerachWikipediaClick(object sender, EventArgs e) {
-			if(this.dataGridViewItem.CurrentRow.Index >= 0) {
+			if(this.dataGridViewItem.CurrentRow != null && this.dataGridViewItem.CurrentRow.DataBoundItem != null) {
 				// The Wikipedia search sends the name only, without namespaces.
 				HistoryUtils.Shell.open(Config.Instance.Translator.translate("SearchWikipedia", "http://de.wikipedia.org/wiki/Special:Search?search=") + this.encodeDetailItem(false));
 			}
 		}
 
 		private void ButtonSearchYoutubeClick(object sender, EventArgs e) {
-			if(this.dataGridViewItem.CurrentRow.Index >= 0) {
+			if(this.dataGridViewItem.CurrentRow != null && this.dataGridViewItem.CurrentRow.DataBoundItem != null) {
 				HistoryUtils.Shell.open(Config.Instance.Translator.translate("SearchYoutube", "http://www.youtube.com/results?search_query=") + this.encodeDetailItem());
 			}
 		}
@@ -799,11 +805,11 @@ namespace HistoryExplorer {
 			if(this.dataGridViewItem.CurrentRow.Index < 0) {
 				return null;
 			}
-			string val = Uri.EscapeUriString(((ItemView)this.dataGridViewItem.CurrentRow.DataBoundItem).Item.Name);
+			string val = Uri.EscapeDataString(((ItemView)this.dataGridViewItem.CurrentRow.DataBoundItem).Item.Name);
 			if(addNamespaces) {
 				Namespace ns = ((ItemView)this.dataGridViewItem.CurrentRow.DataBoundItem).Item.Namespace;
 				while(ns != null && ns.Name != "") {
-					val = val + "+" + Uri.EscapeUriString(ns.Name);
+					val = val + "+" + Uri.EscapeDataString(ns.Name);
 					ns = ns.Parent;
 				}
 			}
@@ -933,9 +939,12 @@ namespace HistoryExplorer {
 		}
 
 		private string uploadBuildZipFile() {
-			// Pending changes are written first, so the zip holds the saved file.
+			// Pending changes, the grid's included, are written first, so the zip holds the saved
+			// file.
+			this.setValuesToImporter();
 			if(Importer.isModified()) {
 				Importer.save();
+				this.itemBindingListManager.resetModifiedFlag();
 			}
 			string lastFile = this.Importer.Resource;
 			// The file name is lowercased and ".zip" is appended to the full name, so "Data.Abc"
@@ -967,8 +976,8 @@ namespace HistoryExplorer {
 		}
 
 		/// <summary>
-		/// One entry per item whose image resolves to a file name. Items without an image are
-		/// skipped.
+		/// One entry per item whose image resolves to a file name. Items without an image, or whose
+		/// image file is missing, are skipped.
 		/// </summary>
 		private IList<string> getImageFileNames() {
 			IList<string> myimges = new List<string>();
@@ -977,7 +986,7 @@ namespace HistoryExplorer {
 				s1 = DrawingManager.getImageFileName(item);
 				if(s1 != null) {
 					s2 = Item.ToImageFileName(s1);
-					if(s2 != null) {
+					if(s2 != null && File.Exists(s2)) {
 						myimges.Add(s2);
 					}
 				}
@@ -1015,8 +1024,9 @@ namespace HistoryExplorer {
 			// case.
 			this.setValuesToImporter();
 			string unchangedResource = Importer.Resource;
-			EditorPanel.saveImporter(Importer);
-			this.itemBindingListManager.resetModifiedFlag();
+			if(EditorPanel.saveImporter(Importer)) {
+				this.itemBindingListManager.resetModifiedFlag();
+			}
 			if(unchangedResource != Importer.Resource) {
 				this.EditorManager.changeTabName(Path.GetFileName(Importer.Resource));
 			}

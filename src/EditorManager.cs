@@ -181,8 +181,7 @@ namespace HistoryExplorer
                 // Saves when modified, or when asked to include new files and this one is new.
                 if (this.Importer.isModified() || (modifiedAndNew && Importer.IsNew))
                 {
-                    EditorPanel.saveImporter(this.Importer);
-                    if (this.currentControl is Editor)
+                    if (EditorPanel.saveImporter(this.Importer) && this.currentControl is Editor)
                     {
                         (this.currentControl as Editor).ItemBindingListManager.resetModifiedFlag();
                     }

@@ -494,12 +494,12 @@ namespace HistoryExplorer
             }
             set
             {
+                // int.Parse throws on null, empty or non-numeric text, for example when a blank
+                // cell is committed. It runs first, so such text leaves the item as it was.
+                int level = int.Parse(value);
                 item = Item.copy();
                 Item.Modified = true;
-                // int.Parse throws on null, empty or non-numeric text, for example when a blank
-                // cell is committed. The copy has already replaced item and been marked modified
-                // by then, but no event is raised.
-                Item.Level = int.Parse(value);
+                Item.Level = level;
                 fireChangedEvent();
             }
         }

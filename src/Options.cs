@@ -551,9 +551,11 @@ namespace HistoryExplorer
         /// </summary>
         private void setConfigValues()  
         {
-            Config.Instance.ChartFont = ScaleHelper.rescaleFont(myFont);
-            Config.Instance.ChartBigFont = ScaleHelper.rescaleFont(myBigFont);
-            Config.Instance.ChartTitleFont = ScaleHelper.rescaleFont(myTitleFont);
+            // The fonts are stored unscaled, as they are read. Only the sample boxes show them
+            // scaled.
+            Config.Instance.ChartFont = myFont;
+            Config.Instance.ChartBigFont = myBigFont;
+            Config.Instance.ChartTitleFont = myTitleFont;
 
             // The "Current" fonts are overwritten to match the fonts just stored.
             Config.Instance.ChartFontCurrent = Config.Instance.ChartFont;

@@ -131,7 +131,8 @@ namespace HistoryExplorer
 
         /// <summary>
         /// Text that is not a number falls back to the config default. The value is scaled to
-        /// display pixels and clamped to the scaled minimum. Reading it also updates lastMaxHeight.
+        /// display pixels and clamped to the scaled minimum. Reading it also updates
+        /// lastMaxHeight, with the unscaled value.
         /// </summary>
         private int MaxHeight
         {
@@ -144,7 +145,7 @@ namespace HistoryExplorer
                 {
                     i = minHeight;
                 }
-                lastMaxHeight = i;
+                lastMaxHeight = MaxHeightUnscaled;
                 return i;
             }
         }
@@ -159,7 +160,7 @@ namespace HistoryExplorer
                 {
                     i = minWidth;
                 }
-                lastMaxWidth = i;
+                lastMaxWidth = MaxWidthUnscaled;
                 return i;
             }
         }

@@ -135,7 +135,7 @@ namespace HistoryExplorer
                                 // and an "x" 8 wide, the click area runs from x = 189 to 197 over
                                 // the full height.
                                 lastSize = g.MeasureString("x", Font);
-                                g.DrawString("x", Font, new SolidBrush(Color.Gray), Width - lastSize.Width - 3, Height / 2 - lastSize.Height / 2);
+                                g.DrawString("x", Font, Brushes.Gray, Width - lastSize.Width - 3, Height / 2 - lastSize.Height / 2);
                             }
                         }
                         finally

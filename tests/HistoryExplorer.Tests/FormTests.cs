@@ -165,6 +165,14 @@ namespace HistoryExplorer.Tests
             Assert.Equal("1", caesar.Level);
             Assert.Equal("", caesar.Description ?? "");
             Assert.Equal("Caesar", caesar.ItemName);
+
+            // A level cell left blank is refused, and the entry stays as it was.
+            Item before = caesar.Item;
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "";
+            grid.EndEdit();
+            Assert.Same(before, caesar.Item);
+            Assert.Equal("1", caesar.Level);
             mf.Close();
         }
 
@@ -174,9 +182,20 @@ namespace HistoryExplorer.Tests
             MainForm mf;
             Editor editor = openFileInEditor(TestEnv.copyOfData("sample.xml"), out mf);
 
+            // Ctrl+Z in a filter field is no undo of the entries.
+            DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
+            grid.Rows[0].Cells["ItemName"].Value = "Martin Luther";
+            Ui.get<TextBox>(editor, "textBoxText").Focus();
+            pressKey(editor, Keys.Control | Keys.Z);
+            Assert.Equal("Martin Luther,Caesar,Mondlandung", names(editor));
+            grid.Rows[0].Cells["ItemName"].Value = "Luther";
+
             Ui.get<ComboBox>(editor, "filterLevel").Text = "2";
             Ui.click(editor, "ButtonFilterClick");
             Assert.Equal("Luther,Caesar", names(editor));
+            Ui.get<ComboBox>(editor, "filterLevel").Text = "zwei";
+            Ui.click(editor, "ButtonFilterClick");
+            Assert.Equal("Luther,Caesar,Mondlandung", names(editor));
             Ui.click(editor, "ClearFilterClick");
 
             Ui.get<TextBox>(editor, "yearFrom").Text = "1500";
@@ -326,6 +345,45 @@ namespace HistoryExplorer.Tests
             Assert.Equal(Path.Combine(Config.Instance.LastPathForImport, "reformation.xml"), DataManager.Importer.Resource);
             Assert.Equal(3, DataManager.Importer.AllItems.Count);
             Assert.Contains("deutsch", Config.Instance.LastArchive);
+
+            // A line of the list without a description is the file name alone.
+            string list = Path.Combine(Path.GetTempPath(), "historyexplorer-stub-" + new Uri(Config.Instance.DownloadBase).Port, "download", "historydata", "listofdatafiles.txt");
+            string served = File.ReadAllText(list);
+            File.WriteAllText(list, "antiquity.xml\n");
+            Config.Instance.LastPathForImport = TestEnv.newFolder();
+            try
+            {
+                Ui.answer(delegate(Form f) { Ui.click(f, "ButtonDownloadClick"); }, delegate(Form f)
+                {
+                    Ui.click(f, "Timer100msTick");
+                    Ui.click(f, "ButtonDownloadClick");
+                    f.Close();
+                });
+                Assert.True(mf.selectFileClick());
+                Assert.Equal(Path.Combine(Config.Instance.LastPathForImport, "antiquity.xml"), DataManager.Importer.Resource);
+
+                // A file that fails to download is not opened.
+                File.WriteAllText(list, "fehlt.xml - Fehlt\n");
+                Config.Instance.LastPathForImport = TestEnv.newFolder();
+                List<string> messages = new List<string>();
+                Ui.answer(delegate(Form f) { Ui.click(f, "ButtonDownloadClick"); }, delegate(Form f)
+                {
+                    Ui.click(f, "Timer100msTick");
+                    // Later, so that the next step can answer the message of the failure.
+                    f.BeginInvoke((MethodInvoker)delegate
+                    {
+                        Ui.click(f, "ButtonDownloadClick");
+                        f.Close();
+                    });
+                }, Ui.message(messages));
+                Assert.False(mf.selectFileClick());
+                Assert.Single(messages);
+                Assert.EndsWith("antiquity.xml", DataManager.Importer.Resource);
+            }
+            finally
+            {
+                File.WriteAllText(list, served);
+            }
             mf.Close();
         }
 
@@ -361,6 +419,21 @@ namespace HistoryExplorer.Tests
             Assert.Equal(150, Config.Instance.DefaultWidthImageImport);
             Assert.False(Config.Instance.AutoGroupItems);
             Assert.Contains("DefaultWidthImageImport=150", File.ReadAllLines(Config.SettingsFile));
+
+            // On a scaled display the chart fonts are kept at their size.
+            float size = Config.Instance.ChartFont.Size;
+            TestEnv.scaleDisplay(1.5F);
+            try
+            {
+                options = new Options();
+                Ui.call(options, "OptionsLoad", null, EventArgs.Empty);
+                Ui.click(options, "OKClick");
+            }
+            finally
+            {
+                TestEnv.scaleDisplay(null);
+            }
+            Assert.Equal(size, Config.Instance.ChartFont.Size);
         }
 
         [Fact]
@@ -431,8 +504,12 @@ namespace HistoryExplorer.Tests
             Ui.click(editor, "ButtonSearchGoogleClick");
             for (int i = 0; i < 100 && !File.Exists(opened); i++)
                 System.Threading.Thread.Sleep(50);
+            // Without a current entry the search opens nothing.
+            grid.CurrentCell = null;
+            Ui.click(editor, "ButtonSearchGoogleClick");
+            System.Threading.Thread.Sleep(300);
             Environment.SetEnvironmentVariable("PATH", path);
-            Assert.Equal("https://www.google.com/search?q=Caesar+Rom", File.ReadAllText(opened).Trim());
+            Assert.Equal(new[] { "https://www.google.com/search?q=Caesar+Rom" }, File.ReadAllLines(opened));
             mf.Close();
         }
 

@@ -95,6 +95,27 @@ namespace HistoryExplorer.Tests
             Ui.answer(delegate(Form f) { Ui.click(f, "ButtonDelForSelectionClick"); });
             Ui.click(editor, "ButtonSelectImageClick");
             Assert.All(editor.ItemBindingListManager.BindingList, iv => Assert.Null(Item.ToImageFileName(iv.Image)));
+
+            // On a scaled display the picture size shown stays the same from one opening to the next.
+            List<string> sizes = new List<string>();
+            System.Action<Form> look = delegate(Form f)
+            {
+                sizes.Add(Ui.get<TextBox>(f, "textBoxMaxWidth").Text);
+                Ui.click(f, "ButtonCancelClick");
+            };
+            TestEnv.scaleDisplay(1.5F);
+            try
+            {
+                Ui.answer(look);
+                Ui.click(editor, "ButtonSelectImageClick");
+                Ui.answer(look);
+                Ui.click(editor, "ButtonSelectImageClick");
+            }
+            finally
+            {
+                TestEnv.scaleDisplay(null);
+            }
+            Assert.Equal(sizes[0], sizes[1]);
             mf.Close();
         }
 
@@ -107,15 +128,22 @@ namespace HistoryExplorer.Tests
                 b.Save(Path.Combine(Path.GetDirectoryName(file), "images", "luther.jpg"), ImageFormat.Jpeg);
             XmlData data = new XmlData(file);
             data.AllItems[0].Image = Item.ToImageString("luther.jpg", 10, 10);
+            // A picture that is missing from images/ is left out.
+            data.AllItems[2].Image = Item.ToImageString("fehlt.jpg", 10, 10);
             data.save();
             MainForm mf;
             Editor editor = FormTests.openFileInEditor(file, out mf);
+            // An edit in the grid, not saved yet, is shared too.
+            Ui.get<DataGridView>(editor, "dataGridViewItem").Rows[1].Cells["ItemName"].Value = "Gaius Iulius Caesar";
             List<string> messages = new List<string>();
             Ui.answer(Ui.message(messages));
             Ui.click(editor, "buttonShareFile_Click");
             Assert.Single(messages);
             using (ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(file + ".zip"))
+            {
                 Assert.Equal(new[] { "images/luther.jpg", "sample.xml" }, zip.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Select(z => z.Name).OrderBy(n => n).ToArray());
+                Assert.Contains("Gaius Iulius Caesar", new StreamReader(zip.GetInputStream(zip.GetEntry("sample.xml"))).ReadToEnd());
+            }
             mf.Close();
         }
 

@@ -45,6 +45,7 @@ namespace HistoryExplorer.Tests
             Editor editor = (Editor)FormTests.tabControl(panel, 0);
             ComboBox calender = Ui.get<ComboBox>(editor, "calenderFrom");
             TextBox year = Ui.get<TextBox>(editor, "yearFrom");
+            DataGridView grid = Ui.get<DataGridView>(editor, "dataGridViewItem");
             List<string> seen = new List<string>();
             // First with the calendar as the editor sets it, then with one picked and a year typed before the switch.
             foreach (string language in new[] { "en", "de" })
@@ -55,6 +56,9 @@ namespace HistoryExplorer.Tests
                     Ui.click(f, "OKClick");
                 });
                 Ui.click(panel, "OptionsClick");
+                // A reliability picked from the grid's list in the new language is the one stored.
+                grid.Rows[0].Cells["StartDateTimeReliability"].Value = ((DataGridViewComboBoxColumn)grid.Columns["StartDateTimeReliability"]).Items[1];
+                Assert.Equal(BigDateTime.ReliabilityCategory.GuessedMax, ((ItemView)grid.Rows[0].DataBoundItem).Item.Start.Reliability);
                 if (language == "en")
                     year.Text = "50";
                 Ui.click(editor, "ButtonFilterClick");

@@ -24,6 +24,13 @@ namespace HistoryExplorer.Tests
             return folder;
         }
 
+        /// <summary>Lets the program see a display scaled by factor, 1.5 for 144 DPI; null measures the display again.</summary>
+        public static void scaleDisplay(float? factor)
+        {
+            typeof(HistoryDrawing.ScaleHelper).GetField("scaleFactor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .SetValue(null, factor == null ? System.Drawing.SizeF.Empty : new System.Drawing.SizeF(factor.Value, factor.Value));
+        }
+
         /// <summary>A copy of a file of data/ in a new folder.</summary>
         public static string copyOfData(string name)
         {
