@@ -96,6 +96,19 @@ namespace HistoryExplorer.Tests
             Ui.click(editor, "ButtonSelectImageClick");
             Assert.All(editor.ItemBindingListManager.BindingList, iv => Assert.Null(Item.ToImageFileName(iv.Image)));
 
+            // A new picture for all rows is copied to images/ too.
+            string second = Path.Combine(Path.GetDirectoryName(picture), "zweites.jpg");
+            File.Copy(picture, second);
+            Ui.answer(delegate(Form f)
+            {
+                typeof(SelectImage).GetProperty("SelectedFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, second);
+                Ui.call(f, "setNewImage");
+                Ui.click(f, "ButtonSelectNewForAllClick");
+            });
+            Ui.click(editor, "ButtonSelectImageClick");
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(file), "images", "zweites.jpg")));
+            Assert.All(editor.ItemBindingListManager.BindingList, iv => Assert.Equal("zweites.jpg", Item.ToImageFileName(iv.Image)));
+
             // On a scaled display the picture size shown stays the same from one opening to the next.
             List<string> sizes = new List<string>();
             System.Action<Form> look = delegate(Form f)
