@@ -54,7 +54,7 @@ namespace HistoryExplorer {
 			} else {
 				this.buttonSaveAs.Enabled = !DataManager.Importer.IsGroupImporter;
 			}
-			this.buttonSelectImage.Enabled = !(DataManager.Importer.Information.ImageBase == null);
+			this.buttonSelectImage.Enabled = DataManager.Importer.Information.ImageBase != null;
 			this.setLanguage();
 
 			// Grid data errors are swallowed; an invalid cell value is dropped without an
@@ -165,7 +165,7 @@ namespace HistoryExplorer {
 			this.dataGridViewItem.Refresh();
 		}
 		public void startEditing() {
-			this.buttonSelectImage.Enabled = !(DataManager.Importer.Information.ImageBase == null);
+			this.buttonSelectImage.Enabled = DataManager.Importer.Information.ImageBase != null;
 		}
 		public DrawingManager DrawingManager { get; set; }
 		internal EditorPanel.EditorManager EditorManager { get; set; }
@@ -193,11 +193,9 @@ namespace HistoryExplorer {
 
 		private void setFilterLevels(ItemCollection ic) {
 			this.filterLevel.Items.Clear();
-			// The cast to Object forces a reference comparison, bypassing any == operator
-			// ItemCollection may define.
-			if(((Object)this.importer.Items) != null) {
-				foreach(int index in ic.getLevels()) {
-					this.filterLevel.Items.Add(index.ToString());
+			if(this.importer.Items != null) {
+				foreach(int level in ic.getLevels()) {
+					this.filterLevel.Items.Add(level.ToString());
 				}
 			}
 		}
@@ -502,10 +500,10 @@ namespace HistoryExplorer {
 			// True only when no detail text box or filter field has focus and no cell is being
 			// edited. Only then are Ctrl+X/C/V/Z/Y taken as row operations; otherwise they fall
 			// through to base handling and act on text.
-			bool detailContainsFocus = !(this.detailDescription.Focused || this.detailBible.Focused || this.detailLinks.Focused || this.detailLiterature.Focused || this.detailInfo.Focused || this.groupBoxFilter.ContainsFocus || this.dataGridViewItem.IsCurrentCellInEditMode);
+			bool rowOperationsActive = !(this.detailDescription.Focused || this.detailBible.Focused || this.detailLinks.Focused || this.detailLiterature.Focused || this.detailInfo.Focused || this.groupBoxFilter.ContainsFocus || this.dataGridViewItem.IsCurrentCellInEditMode);
 
 			if(keyData == (Keys.X | Keys.Control)) {
-				if(detailContainsFocus) {
+				if(rowOperationsActive) {
 					// Cut takes only fully selected rows. With just a cell selected it returns
 					// false and the key is handled normally. Copy below falls back to the current
 					// row.
@@ -524,7 +522,7 @@ namespace HistoryExplorer {
 				}
 			}
 			if(keyData == (Keys.C | Keys.Control)) {
-				if(detailContainsFocus) {
+				if(rowOperationsActive) {
 					IList<ItemView> selection = this.getSelectedRows(false);
 					if(selection.Count > 0) {
 						IList<Item> clipboardItems = ItemView.convertToItems(selection);
@@ -536,7 +534,7 @@ namespace HistoryExplorer {
 				}
 			}
 			if(keyData == (Keys.V | Keys.Control)) {
-				if(detailContainsFocus) {
+				if(rowOperationsActive) {
 					string clipboardData = null;
 					// Clipboard access can throw while another process holds the clipboard. The
 					// paste is then silently skipped.
@@ -583,7 +581,7 @@ namespace HistoryExplorer {
 				}
 			}
 			if(keyData == (Keys.Z | Keys.Control)) {
-				if(detailContainsFocus) {
+				if(rowOperationsActive) {
 					int visibleRow = unbindDataGrid();
 					this.itemBindingListManager.Undo();
 					this.bindDataGrid(visibleRow);
@@ -591,7 +589,7 @@ namespace HistoryExplorer {
 				}
 			}
 			if(keyData == (Keys.Y | Keys.Control)) {
-				if(detailContainsFocus) {
+				if(rowOperationsActive) {
 					int visibleRow = unbindDataGrid();
 					this.itemBindingListManager.Redo();
 					this.bindDataGrid(visibleRow);
@@ -601,7 +599,7 @@ namespace HistoryExplorer {
 			if(keyData == (Keys.Delete)) {
 				// Only with the grid focused and no cell in edit mode. Otherwise Delete goes to
 				// base handling, for example inside a text box.
-				if(this.dataGridViewItem.Focused && this.dataGridViewItem.Focused && !this.dataGridViewItem.IsCurrentCellInEditMode) {
+				if(this.dataGridViewItem.Focused && !this.dataGridViewItem.IsCurrentCellInEditMode) {
 					// All cell changes fall inside one StartOfEditing/EndOfEditing bracket. The
 					// finally block closes the bracket even if a setter throws.
 					this.itemBindingListManager.StartOfEditing();
@@ -652,10 +650,10 @@ namespace HistoryExplorer {
 						}
 
 						this.dataGridViewItem.BeginEdit(false);
-						for(int lastColumn = firstColumnIndex; lastColumn <= lastColumnIndex && (firstColumnIndex >= 0 && lastColumnIndex >= 0); lastColumn++) {
-							object value = this.dataGridViewItem.Rows[lastCellDownY].Cells[lastColumn].Value;
+						for(int currentColumn = firstColumnIndex; currentColumn <= lastColumnIndex && (firstColumnIndex >= 0 && lastColumnIndex >= 0); currentColumn++) {
+							object value = this.dataGridViewItem.Rows[lastCellDownY].Cells[currentColumn].Value;
 							for(int currentRow = firstRowIndex; currentRow <= lastRowIndex && firstRowIndex != lastRowIndex && firstRowIndex >= 0 && lastRowIndex >= 0; currentRow++) {
-								this.dataGridViewItem.Rows[currentRow].Cells[lastColumn].Value = value;
+								this.dataGridViewItem.Rows[currentRow].Cells[currentColumn].Value = value;
 							}
 						}
 						this.dataGridViewItem.EndEdit();
@@ -853,15 +851,15 @@ namespace HistoryExplorer {
 			if(pos >= 0) {
 				this.labelLineNr.Visible = true;
 				this.labelLine.Visible = true;
-				string t = "";
+				string suffix = "";
 				pos = pos + 1;
 				// Line numbers are 1-based. Above 99999 they are shown in thousands with a "T"
 				// suffix so they fit the narrow label; row 123456 shows "123T".
 				if(pos > 99999) {
 					pos = pos / 1000;
-					t = "T";
+					suffix = "T";
 				}
-				this.labelLineNr.Text = pos.ToString() + t;
+				this.labelLineNr.Text = pos.ToString() + suffix;
 			} else {
 				this.labelLineNr.Visible = false;
 				this.labelLine.Visible = false;
@@ -981,13 +979,13 @@ namespace HistoryExplorer {
 		/// </summary>
 		private IList<string> getImageFileNames() {
 			IList<string> myimges = new List<string>();
-			string s1, s2;
+			string imageString, imageFile;
 			foreach(Item item in Importer.AllItems) {
-				s1 = DrawingManager.getImageFileName(item);
-				if(s1 != null) {
-					s2 = Item.ToImageFileName(s1);
-					if(s2 != null && File.Exists(s2)) {
-						myimges.Add(s2);
+				imageString = DrawingManager.getImageFileName(item);
+				if(imageString != null) {
+					imageFile = Item.ToImageFileName(imageString);
+					if(imageFile != null && File.Exists(imageFile)) {
+						myimges.Add(imageFile);
 					}
 				}
 			}
@@ -1030,7 +1028,7 @@ namespace HistoryExplorer {
 			if(unchangedResource != Importer.Resource) {
 				this.EditorManager.changeTabName(Path.GetFileName(Importer.Resource));
 			}
-			this.buttonSelectImage.Enabled = !(DataManager.Importer.Information.ImageBase == null);
+			this.buttonSelectImage.Enabled = DataManager.Importer.Information.ImageBase != null;
 			this.focusDataGrid();
 		}
 
@@ -1062,7 +1060,7 @@ namespace HistoryExplorer {
 					Config.Instance.save();
 
 					this.EditorManager.changeTabName(Path.GetFileName(Importer.Resource));
-					this.buttonSelectImage.Enabled = !(DataManager.Importer.Information.ImageBase == null);
+					this.buttonSelectImage.Enabled = DataManager.Importer.Information.ImageBase != null;
 				}
 			}
 			focusDataGrid();
@@ -1111,15 +1109,15 @@ namespace HistoryExplorer {
 						this.itemBindingListManager.StartOfEditing();
 						try {
 							string myns;
-							foreach(ItemView iv3 in this.bindingSourceItems) {
-								if(iv3 != null && iv3.Namespace != null) {
-									myns = iv3.Namespace;
+							foreach(ItemView view in this.bindingSourceItems) {
+								if(view != null && view.Namespace != null) {
+									myns = view.Namespace;
 									// The area and the areas below it are renamed, so entries below
 									// the renamed area keep their remaining path. The count shown is
 									// the number of rows changed.
 									if(myns == frm.OldName || myns.StartsWith(frm.OldName + ".")) {
 										myns = myns.Substring(frm.OldName.Length);
-										iv3.Namespace = frm.NewName + myns;
+										view.Namespace = frm.NewName + myns;
 										modified++;
 									}
 								}
