@@ -250,7 +250,7 @@ namespace HistoryExplorer
             this.fontTitle.Size = new System.Drawing.Size(235, 40);
             this.fontTitle.TabIndex = 22;
             this.fontTitle.Text = "Graphiktitel";
-            this.fontTitle.Click += new System.EventHandler(this.FontTitleTextChanged);
+            this.fontTitle.Click += new System.EventHandler(this.FontTitleClick);
             // 
             // labelLanguage
             // 
@@ -650,10 +650,7 @@ namespace HistoryExplorer
 		}
 
 
-        /// <summary>
-        /// Wired to fontTitle.Click, not to a text change.
-        /// </summary>
-        private void FontTitleTextChanged(object sender, EventArgs e)
+        private void FontTitleClick(object sender, EventArgs e)
         {
             fontDialog.Font = myTitleFont;
             var result = fontDialog.ShowDialog();

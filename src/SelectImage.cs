@@ -102,8 +102,7 @@ namespace HistoryExplorer
             string maxImageHeight = "";
             if (lastMaxHeight == -1)
             {
-                int heightUnscaled = Config.Instance.DefaultHeightImageImport;
-                maxImageHeight = heightUnscaled.ToString();
+                maxImageHeight = Config.Instance.DefaultHeightImageImport.ToString();
             }
             else
             {

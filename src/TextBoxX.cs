@@ -21,7 +21,7 @@ namespace HistoryExplorer
                 MouseLeave += new EventHandler(TextBoxEx_MouseLeave);
                 // MouseMove is used rather than MouseHover because the cursor has to follow every
                 // movement across the "x".
-                MouseMove += new MouseEventHandler(TextBoxEx_MouseHover);
+                MouseMove += new MouseEventHandler(TextBoxEx_MouseMove);
                 Click += new EventHandler(TextBoxEx_Click);
             }
         }
@@ -45,7 +45,7 @@ namespace HistoryExplorer
             }
         }
 
-        void TextBoxEx_MouseHover(object sender, EventArgs e)
+        void TextBoxEx_MouseMove(object sender, EventArgs e)
         {
             haveMouse = true;
             MouseEventArgs mea = e as MouseEventArgs;
