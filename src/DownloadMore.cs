@@ -145,18 +145,18 @@ namespace HistoryExplorer {
 			// With no usable index, the choice falls to the last used archive name, then the first
 			// name containing the translated "language" text, then the first entry.
 			if (index == -1) {
-				string germanArchiveName = Config.Instance.Translator.translate("language", "deutsch");
+				string languageName = Config.Instance.Translator.translate("language", "deutsch");
 				string lastSelectedArchive = Config.Instance.LastArchive;
 
 				int indexOfLastSelected = -1;
-				int indexOfGerman = -1;
+				int indexOfLanguage = -1;
 				int tmpIndex = 0;
 				foreach (Archive a in this.allArchives) {
 					if (a.Name == lastSelectedArchive && indexOfLastSelected == -1) {
 						indexOfLastSelected = tmpIndex;
 					}
-					if (a.Name.Contains(germanArchiveName) && indexOfGerman == -1) {
-						indexOfGerman = tmpIndex;
+					if (a.Name.Contains(languageName) && indexOfLanguage == -1) {
+						indexOfLanguage = tmpIndex;
 					}
 					tmpIndex++;
 				}
@@ -164,8 +164,8 @@ namespace HistoryExplorer {
 				if (indexOfLastSelected != -1 && index == -1) {
 					index = indexOfLastSelected;
 				}
-				if (indexOfGerman != -1 && index == -1) {
-					index = indexOfGerman;
+				if (indexOfLanguage != -1 && index == -1) {
+					index = indexOfLanguage;
 				}
 				if (index == -1 && this.comboBoxArchives.Items.Count > 0) {
 					index = 0;
@@ -421,9 +421,7 @@ namespace HistoryExplorer {
 		/// is checked. Each change raises ItemCheck, which updates the download button.
 		/// </summary>
 		void ButtonAllNoneClick(object sender, EventArgs e) {
-			bool hasItems = this.isItemChecked();
-
-			if (hasItems) {
+			if (this.isItemChecked()) {
 				for (int i = 0; i < this.checkedListBoxDownloads.Items.Count; i++) {
 					this.checkedListBoxDownloads.SetItemChecked(i, false);
 				}
