@@ -38,13 +38,13 @@ namespace HistoryExplorer
         internal class Snapshot
         {
             private IList<Item> snapshot;
-            internal Snapshot(ItemBindingListManager items)
+            internal Snapshot(ItemBindingListManager iblm)
             {
-                snapshot = items.copyList();
-                ListModification = items.ListModification;
+                snapshot = iblm.copyList();
+                ListModification = iblm.ListModification;
                 // Both positions start as the cursor at capture time. trackChanges later
                 // overwrites PositionUndo with the cursor just before the next change.
-                PositionUndo = items.getCurrentPosition();
+                PositionUndo = iblm.getCurrentPosition();
                 PositionRedo = PositionUndo;
             }
 
@@ -668,16 +668,16 @@ namespace HistoryExplorer
 
                 try
                 {
-                    int idx = allItems.IndexOf(iv);
-                    int idx2 = BindingList.IndexOf(iv);
-                    insertIdx = idx2;
+                    int aIdx = allItems.IndexOf(iv);
+                    int bIdx = BindingList.IndexOf(iv);
+                    insertIdx = bIdx;
                     foreach (ItemView newRow in rows)
                     {
                         newRow.ItemChangedEvent += new ItemView.ItemChanged(iv_ItemChangedEvent);
-                        allItems.Insert(idx, newRow);
-                        BindingList.Insert(idx2, newRow);
-                        idx2++;
-                        idx++;
+                        allItems.Insert(aIdx, newRow);
+                        BindingList.Insert(bIdx, newRow);
+                        bIdx++;
+                        aIdx++;
                         HaveChanges = true;
                     }
                 }
