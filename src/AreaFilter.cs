@@ -70,10 +70,10 @@ namespace HistoryExplorer
 			
 			// Keys are full bracketed names, so two areas with the same short name under different
 			// parents stay distinct.
-			SortedSet<string> deselectedNamespacesDictionary = new SortedSet<string>();
+			SortedSet<string> deselectedFullNames = new SortedSet<string>();
 			foreach (Namespace ns in deselectedNamespaces)
 			{
-				deselectedNamespacesDictionary.Add(ns.FullNameBrackets);
+				deselectedFullNames.Add(ns.FullNameBrackets);
 			}
 			
 			// Children are grouped by their parent's full name. Namespaces without a parent enter
@@ -100,7 +100,7 @@ namespace HistoryExplorer
 			
 			// Redraw is suspended until the whole tree is built.
 			areaView.BeginUpdate();
-			addTreeNodes(roots, null, deselectedNamespacesDictionary, namespaceToChilds);
+			addTreeNodes(roots, null, deselectedFullNames, namespaceToChilds);
 			areaView.EndUpdate();
 		}
 		
@@ -108,7 +108,7 @@ namespace HistoryExplorer
 		/// Builds each subtree before attaching its root. The node Name holds the full bracketed
 		/// name, which AreaViewAfterCheck turns back into a Namespace.
 		/// </summary>
-		void addTreeNodes(List<Namespace> nspaces, TreeNode parent, SortedSet<string> deselectedNamespacesDictionary, Dictionary<string, List<Namespace>> namespaceToChilds)
+		void addTreeNodes(List<Namespace> nspaces, TreeNode parent, SortedSet<string> deselectedFullNames, Dictionary<string, List<Namespace>> namespaceToChilds)
 		{
 			foreach(Namespace n in nspaces)
 			{
@@ -127,11 +127,11 @@ namespace HistoryExplorer
 				}
 				// The menu is set per node rather than on the view, so it opens only over a node.
 				node.ContextMenuStrip = contextMenuStrip;
-				node.Checked = (!deselectedNamespacesDictionary.Contains(nString));
+				node.Checked = (!deselectedFullNames.Contains(nString));
 				
 				if (namespaceToChilds.ContainsKey(nString))
 				{
-					addTreeNodes(namespaceToChilds[nString], node, deselectedNamespacesDictionary, namespaceToChilds);
+					addTreeNodes(namespaceToChilds[nString], node, deselectedFullNames, namespaceToChilds);
 				}
 				if (parent == null)
 				{
