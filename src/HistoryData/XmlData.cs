@@ -46,14 +46,14 @@ namespace HistoryData
             }
             XmlDocument doc = new XmlDocument();
             doc.Load(Resource);
-            XmlElement i = doc.DocumentElement["information"];
-            if (i != null)
+            XmlElement infoElement = doc.DocumentElement["information"];
+            if (infoElement != null)
             {
-                info.Title = text(i, "title");
-                info.Author = text(i, "author");
-                info.Description = text(i, "description");
-                info.Version = text(i, "version");
-                info.DownloadBase = text(i, "downloadbase");
+                info.Title = text(infoElement, "title");
+                info.Author = text(infoElement, "author");
+                info.Description = text(infoElement, "description");
+                info.Version = text(infoElement, "version");
+                info.DownloadBase = text(infoElement, "downloadbase");
             }
             AllItems = StringXMLData.fromElement(doc.DocumentElement, info);
             ListModification = false;

@@ -155,8 +155,7 @@ namespace HistoryUtils
 
         public BigDateTime copy()
         {
-            BigDateTime b = (BigDateTime)MemberwiseClone();
-            return b;
+            return (BigDateTime)MemberwiseClone();
         }
     }
 }
